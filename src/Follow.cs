@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public partial class Follow : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // Copies only the position, never rotation, every frame.
+        transform.position = Obj.position;
+    }
+}
