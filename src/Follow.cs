@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Follow : MonoBehaviour {
+    public Transform Obj;
 
 	// Use this for initialization
 	void Start () {

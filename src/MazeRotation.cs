@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class MazeRotation : MonoBehaviour {
+    public float speed = 50;
+    public float MaxAngle = 20;
+    private float X, Z;
     // Use this for initialization
     void Start () {
 		
