@@ -14,24 +14,23 @@ public partial class MazeRotation : MonoBehaviour {
         //W key - go down
         if (Input.GetKeyDown(KeyCode.W))
         {
-            // The step is fixed at key press using that frame's deltaTime and is reused every
-            // frame until release.
-            X = speed * Time.deltaTime;
+            // The rate is set at key press; each frame's deltaTime scales it in Rotate.
+            X = speed;
         }
         //S key - go up
         if (Input.GetKeyDown(KeyCode.S))
         {
-            X = -1*speed * Time.deltaTime;
+            X = -1*speed;
         }
         //A key - go left
         if (Input.GetKeyDown(KeyCode.A))
         {
-            Z = speed * Time.deltaTime;
+            Z = speed;
         }
         //D key - go right      
         if (Input.GetKeyDown(KeyCode.D))
         {
-            Z = -1*speed * Time.deltaTime;
+            Z = -1*speed;
         }
         //W/S release - return to 0 angle
         if (Input.GetKeyUp(KeyCode.W) || Input.GetKeyUp(KeyCode.S) )
@@ -44,7 +43,7 @@ public partial class MazeRotation : MonoBehaviour {
             Z = 0;
         }
         //rotate 
-        transform.Rotate(X, 0, Z);
+        transform.Rotate(X * Time.deltaTime, 0, Z * Time.deltaTime);
         //check angles  
         //move back and flip direction
         if (Mathf.Abs(transform.eulerAngles.z < 180 ? transform.eulerAngles.z : transform.eulerAngles.z - 360) > MaxAngle ||

@@ -1,3 +1,5 @@
+using System.Reflection;
+using UnityEngine;
 using Xunit;
 
 public class MazeTests {
@@ -14,7 +16,9 @@ public class MazeTests {
     public void TiltStepsEveryFrameAndStopsOnRelease() {
         Assert.Equal("maze (1.0, 0.0, 0.0) follower (0.0, 0.0, 0.0)", game.Frame("+W"));
         Assert.StartsWith("maze (2.0, 0.0, 0.0)", game.Frame(""));
-        Assert.StartsWith("maze (2.0, 0.0, 0.0)", Frames(2, "-W"));
+        Time.deltaTime = 0.04f;
+        typeof(MazeRotation).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(game.Maze, null);
+        Assert.StartsWith("maze (4.0, 0.0, 0.0)", Frames(2, "-W"));
     }
 
     [Fact]
