@@ -44,7 +44,7 @@ public class Program {
         return $"maze {Show(Maze.transform.eulerAngles)} follower {Show(Follower.transform.position)}";
     }
 
-    static void Call(object script, string method) =>
+    public static void Call(object script, string method) =>
         script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(script, null);
 
     static string Show(Vector3 v) => string.Create(CultureInfo.InvariantCulture, $"({v.x:F1}, {v.y:F1}, {v.z:F1})");

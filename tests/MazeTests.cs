@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -17,7 +16,7 @@ public class MazeTests {
         Assert.Equal("maze (1.0, 0.0, 0.0) follower (0.0, 0.0, 0.0)", game.Frame("+W"));
         Assert.StartsWith("maze (2.0, 0.0, 0.0)", game.Frame(""));
         Time.deltaTime = 0.04f;
-        typeof(MazeRotation).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(game.Maze, null);
+        Program.Call(game.Maze, "Update");
         Assert.StartsWith("maze (4.0, 0.0, 0.0)", Frames(2, "-W"));
     }
 
